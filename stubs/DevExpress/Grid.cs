@@ -83,9 +83,10 @@ namespace DevExpress.XtraGrid
             detail.DataSource = row == null ? null : row.CreateChildView(Level.RelationName);
         }
 
+        // a tick goes to the data row at once
         private static DataGridView NewGrid()
         {
-            return new DataGridView
+            DataGridView grid = new DataGridView
             {
                 AutoGenerateColumns = false,
                 AllowUserToAddRows = false,
@@ -93,6 +94,13 @@ namespace DevExpress.XtraGrid
                 RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect
             };
+            grid.CurrentCellDirtyStateChanged += (s, e) => grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            grid.CellValueChanged += (s, e) =>
+            {
+                DataRowView row = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].DataBoundItem as DataRowView;
+                if (row != null) row.EndEdit();
+            };
+            return grid;
         }
 
         private static void AddColumns(DataGridView grid, GridView view)

@@ -713,6 +713,7 @@ namespace ra.ce.fin.CargoCareJob
             // 
             this.gridColumn12.Caption = "Tick";
             this.gridColumn12.ColumnEdit = this.repositoryItemSelectedTask;
+            this.gridColumn12.FieldName = "SELECT";
             this.gridColumn12.Name = "gridColumn12";
             this.gridColumn12.Visible = true;
             this.gridColumn12.VisibleIndex = 0;
@@ -727,7 +728,7 @@ namespace ra.ce.fin.CargoCareJob
             // gridColumn13
             // 
             this.gridColumn13.Caption = "Task ID";
-            this.gridColumn13.FieldName = "act_desc";
+            this.gridColumn13.FieldName = "act_code";
             this.gridColumn13.Name = "gridColumn13";
             this.gridColumn13.OptionsColumn.AllowEdit = false;
             this.gridColumn13.Visible = true;

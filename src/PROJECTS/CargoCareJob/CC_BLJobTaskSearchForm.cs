@@ -341,7 +341,17 @@ namespace ra.ce.fin.CargoCareJob
 
         private void ButRemoveSelection_Click(object sender, EventArgs e)
         {
-
+            foreach (DataRow dr in ds.Tables["SelectedJobTask"].Select("[SELECT] = true"))
+            {
+                ds.Tables["SelectedJobTask"].Rows.Remove(dr);
+            }
+            foreach (DataRow dr in ds.Tables["SelectedJob"].Select())
+            {
+                if (dr.GetChildRows("JobTaskRel").Length == 0)
+                {
+                    ds.Tables["SelectedJob"].Rows.Remove(dr);
+                }
+            }
         }
 
         /// <summary>
