@@ -75,18 +75,24 @@ class Program
                 if (reader.FieldCount == 0) continue;
                 var r = new Result();
                 for (int i = 0; i < reader.FieldCount; i++) r.Names.Add(reader.GetName(i));
+                r.DeclTypes = Enumerable.Range(0, reader.FieldCount).Select(i => DeclaredType(reader, i)).ToArray();
                 while (reader.Read())
                 {
                     var row = new object[reader.FieldCount];
                     reader.GetValues(row);
-                    if (r.DeclTypes == null)
-                        r.DeclTypes = Enumerable.Range(0, reader.FieldCount).Select(i => reader.GetDataTypeName(i)).ToArray();
                     r.Rows.Add(row);
                 }
                 results.Add(r);
             } while (reader.NextResult());
         }
         return results;
+    }
+
+    // before the first row, SQLite names only the declared types of table columns
+    static string DeclaredType(SqliteDataReader reader, int i)
+    {
+        try { return reader.GetDataTypeName(i); }
+        catch (InvalidOperationException) { return null; }
     }
 
     static List<Result> Call(string name, ref string current, Dictionary<string, object> parameters)
@@ -222,7 +228,7 @@ class Program
         w.Write((byte)0x81); w.Write((ushort)r.Names.Count);
         for (int i = 0; i < types.Length; i++)
         {
-            types[i] = TypeOf(r.DeclTypes?[i], r.Rows.Select(row => row[i]).FirstOrDefault(v => v != DBNull.Value));
+            types[i] = TypeOf(r.DeclTypes[i], r.Rows.Select(row => row[i]).FirstOrDefault(v => v != DBNull.Value));
             w.Write(0); w.Write((ushort)1);
             switch (types[i])
             {
@@ -265,18 +271,19 @@ class Program
         }
     }
 
-    /// <summary>The TDS type of a column: from its declared type, else from its first value.</summary>
+    /// <summary>The TDS type of a column: from its declared type, else from its first value that is not NULL.</summary>
     static char TypeOf(string declared, object value)
     {
         string d = (declared ?? "").ToUpperInvariant();
-        if (d.Contains("CHAR") || d.Contains("TEXT")) return 's';
+        if (d.Contains("CHAR")) return 's';
         if (d.Contains("DATE")) return 'd';
         if (d.Contains("BIT")) return 'b';
-        if (d.Contains("FLOAT") || d.Contains("REAL") || d.Contains("MONEY") || d.Contains("DEC") || d.Contains("NUM")) return 'f';
-        if (d.Contains("INT") && value == null) return 'i';
+        if (d.Contains("FLOAT") || d.Contains("MONEY") || d.Contains("DEC") || d.Contains("NUM")) return 'f';
+        if (d.Contains("INT")) return 'i';
         if (value is long l) return l >= int.MinValue && l <= int.MaxValue ? 'i' : 'l';
         if (value is double) return 'f';
-        return 's';
+        // datetimes are kept as 'yyyy-MM-dd HH:mm:ss' text; SQLite declares no type through a UNION
+        return value is string s && Regex.IsMatch(s, @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d") ? 'd' : 's';
     }
 
     static void EnvChange(BinaryWriter w, byte type, string now, string before)
