@@ -29,7 +29,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         private readonly DataGridView master = NewGrid(), detail = NewGrid();
-        private object dataSource;
 
         public BaseView MainView { get; set; }
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
@@ -54,10 +53,9 @@ namespace DevExpress.XtraGrid
 
         public object DataSource
         {
-            get { return dataSource; }
+            get { return master.DataSource; }
             set
             {
-                dataSource = value;
                 master.DataSource = value;
                 ShowDetail();
             }

@@ -58,9 +58,11 @@ class Program
             current = use.Groups[1].Value;
             return results;
         }
-        foreach (Match m in Regex.Matches(sql, @"\bCREATE\s+DATABASE\s+(\w+)", RegexOptions.IgnoreCase))
+        sql = Regex.Replace(sql, @"\bCREATE\s+DATABASE\s+(\w+)", m =>
+        {
             Databases.Add(m.Groups[1].Value);
-        sql = Regex.Replace(sql, @"\bCREATE\s+DATABASE\s+(\w+)", "ATTACH DATABASE ':memory:' AS $1", RegexOptions.IgnoreCase);
+            return "ATTACH DATABASE ':memory:' AS " + m.Groups[1].Value;
+        }, RegexOptions.IgnoreCase);
         string schema = current == "master" ? "main" : current;
         sql = Regex.Replace(sql, @"\bCREATE\s+TABLE\s+(\w+)\s*\(", "CREATE TABLE " + schema + ".$1 (", RegexOptions.IgnoreCase);
         lock (Db)
