@@ -119,7 +119,7 @@ namespace CargoCare.Tests
                 "INSERT INTO MainTask (JobNo, SubJob, CodeTemplate, Description) VALUES ('B07J', '00', 'MT', 'Main')",
                 "INSERT INTO Task (Act_Code, Branch, Chrgable, Sale_Code, Doc_ID) VALUES ('B07A', 'B07', '1', 'S7', 'HAUL'), ('B07A', 'B07X', '0', 'S7', 'HAUL')",
                 "INSERT INTO SCHDTL (Job_No, Sub_Job, Branch, Act_Code, Amount, MainTask) VALUES ('B07J', '00', 'B07', 'B07A', 30, 'MT'), ('B07J', '00', 'B07X', 'B07A', 99, 'MT')",
-                "INSERT INTO FinanceDB.dbo.SaleCode (Code, Branch, Act_GLCode) VALUES ('S7', 'B07', '4107')");
+                "INSERT INTO FinanceDB.dbo.SaleCode (Code, Branch, Act_GLCode) VALUES ('S7', 'B07', '4107'), ('S7', 'B07X', '4999')");
             Assert.True(info.LoadBLJobTaskInfo("Tasks", " WHERE Chrgable = '1' AND S.JOB_NO = 'B07J'", ref ds));
             Assert.Equal("B07|S7|4107|30", string.Join(";", ds.Tables["Tasks"].Rows.Cast<DataRow>().Select(r => string.Join("|", r["BRANCH"], r["Sale_Code"], r["GL_Code"], r["AMOUNT"]))));
             Assert.True(info.LoadBLJobTaskInfo(Job("B07J", "B07A"), "Task", ref ds));

@@ -136,6 +136,11 @@ namespace CargoCare.Tests
             ClickTask("D16J2", "D16A");
             Assert.Equal(new[] { "Only can select one job for billing!" }, MessageBoxes.Answer(() => Click("ButSelect")));
             Assert.Equal(1, selected.Rows.Count);
+            ClickTask("D16J1", "D16A");
+            Field<DateEdit>("dtTo").DateTime = DateTime.Today.AddDays(-10);
+            Click("ButFilter");
+            Assert.Equal(new[] { "Please select the job!" }, MessageBoxes.Answer(() => Click("ButSelect")));
+            Assert.Equal(1, selected.Rows.Count);
         }
 
         [Fact]

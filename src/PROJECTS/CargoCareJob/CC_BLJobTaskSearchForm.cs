@@ -187,6 +187,11 @@ namespace ra.ce.fin.CargoCareJob
             this.sSelected[2] = "";
             this.sSelected[3] = this.txtTrxType.Text.ToString().Trim();
             DataRow[] jRow = this.ds.Tables["JobInfo"].Select("job_no ='" + txtJobNo.Text + "' and sub_job='" + txtSubJobNo.Text + "'");
+            if (jRow.Length == 0)
+            {
+                MessageBox.Show("Please select the job!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
             AddNewSelectedRow(jRow[0]);
             this.gridSelectedList.DataSource = ds.Tables["SelectedJobTask"];

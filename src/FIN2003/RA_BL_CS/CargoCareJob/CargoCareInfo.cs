@@ -274,7 +274,7 @@ namespace ra.ce.fin.CargoCareJob
                 " INNER JOIN Task T ON T.ACT_CODE = S.ACT_CODE AND T.BRANCH = S.BRANCH " +
                 " INNER JOIN JCombine a on S.job_no=a.job_no " +
                 " LEFT OUTER JOIN " + ConfigurationManager.AppSettings["FinanceDB"] + ".DBO.SaleCode SC " +
-                " on SC.code = T.Sale_Code " +
+                " on SC.code = T.Sale_Code and SC.branch= a.branch " +
                 " WHERE S.job_no ='" + SqlValue.Escape(JobInfo.JobNo) + "' AND S.Act_code='" + SqlValue.Escape(JobInfo.TaskID) + "' ANd S.branch ='" + SqlValue.Escape(Profile.pBranch) + "' ";
 
             if (!ceSqlMethod.sqlWork.OpenTable(TableDatasetName, sTable, ref ds))
